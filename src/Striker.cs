@@ -31,6 +31,10 @@ public class Striker : MonoBehaviour
             moving = true;
             Debug.Log("moving true");
         }
+        else if(moving)
+        {
+            ResetStriker();
+        }
     }
 
     private void OnMouseDown()
