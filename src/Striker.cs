@@ -51,6 +51,10 @@ public class Striker : MonoBehaviour
 
     private void Release()
     {
+        if(moving)
+        {
+            return;
+        }
         Vector2 dir = mouseUpPos - mouseDownPos;
 
         // Shoots opposite the drag with fixed impulse speed, whatever the drag length. A

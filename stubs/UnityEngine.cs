@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: only what the scripts and example/Program.cs call.
+// Stand-in for the Unity engine: only what the scripts and example call.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -13,7 +13,7 @@ public struct Vector2
 
     public float magnitude => MathF.Sqrt(x * x + y * y);
 
-    // A zero vector stays zero, as in the engine.
+    // Zero stays zero, as in the engine.
     public Vector2 normalized => magnitude > 0 ? this * (1 / magnitude) : this;
 
     public static Vector2 operator +(Vector2 a, Vector2 b) => new(a.x + b.x, a.y + b.y);
@@ -44,7 +44,7 @@ public static class Debug
 public class GameObject
 {
     public string tag;
-    internal readonly List<Component> components = new();
+    internal List<Component> components = new();
 
     public GameObject() => AddComponent<Transform>();
 
@@ -54,12 +54,12 @@ public class GameObject
         return (T)components[^1];
     }
 
-    // Calls a script's message, private ones too, as the engine does.
+    // Calls a script's private message, as the engine does.
     public void SendMessage(string methodName, object value = null)
     {
         foreach (var component in components)
         {
-            var method = component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            var method = component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.NonPublic);
             method?.Invoke(component, value == null ? null : new[] { value });
         }
     }
@@ -82,7 +82,7 @@ public class Rigidbody2D : Component
     public Vector2 velocity;
 
     // Unit mass, the engine's default.
-    public void AddForce(Vector2 force, ForceMode2D mode) => velocity = velocity + force;
+    public void AddForce(Vector2 force, ForceMode2D mode) => velocity += force;
 }
 
 public class Collider2D : Component
